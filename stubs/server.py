@@ -17,7 +17,6 @@ with open(os.path.join(ICI, 'donnees.json'), encoding='utf-8') as f:
 	DONNEES = json.load(f)
 SERIES = {s['id']: s for s in DONNEES['series']}
 IMAGE = os.path.join(ICI, '..', 'src', 'banniere.png')  # the blank placeholder art
-INSTALLEUR = os.path.join(tempfile.mkdtemp(), 'maj_ydb.exe')
 
 
 def moyenne(serie):
@@ -94,7 +93,7 @@ class Requete(BaseHTTPRequestHandler):
 		elif hote == 'www.pelvara.example' and url.path.startswith('/fansub/images/'):
 			corps, type_ = open(IMAGE, 'rb').read(), 'image/png'
 		elif (hote, url.path) == ('downloads.example', '/ydb/maj_ydb.exe'):
-			corps, type_ = open(INSTALLEUR, 'rb').read(), 'application/octet-stream'
+			corps, type_ = INSTALLEUR, 'application/octet-stream'
 		if corps is None:
 			self.send_error(404)
 			return
@@ -112,6 +111,9 @@ if __name__ == '__main__':
 	args = p.parse_args()
 	VERSION = args.version
 	serveur = ThreadingHTTPServer(('127.0.0.1', args.port), Requete)
-	subprocess.run(['mcs', '-out:' + INSTALLEUR, os.path.join(ICI, 'maj_ydb.cs')], check=True)
+	with tempfile.TemporaryDirectory() as dossier:
+		exe = os.path.join(dossier, 'maj_ydb.exe')
+		subprocess.run(['mcs', '-out:' + exe, os.path.join(ICI, 'maj_ydb.cs')], check=True)
+		INSTALLEUR = open(exe, 'rb').read()
 	print('stub: 127.0.0.1:%d' % serveur.server_address[1], flush=True)
 	serveur.serve_forever()
