@@ -8,7 +8,7 @@ The update download is maj_ydb.cs, a stand-in installer built with mcs at start.
 
     python3 stubs/server.py [PORT] [--version X]
 """
-import argparse, html, json, os, statistics, subprocess, sys, tempfile
+import argparse, html, json, os, statistics, subprocess, tempfile
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlsplit, parse_qs
 
