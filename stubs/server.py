@@ -16,7 +16,8 @@ ICI = os.path.dirname(os.path.abspath(__file__))
 with open(os.path.join(ICI, 'donnees.json'), encoding='utf-8') as f:
 	DONNEES = json.load(f)
 SERIES = {s['id']: s for s in DONNEES['series']}
-IMAGE = os.path.join(ICI, '..', 'src', 'banniere.png')  # the blank placeholder art
+with open(os.path.join(ICI, '..', 'src', 'banniere.png'), 'rb') as f:
+	IMAGE = f.read()  # the blank placeholder art
 
 
 def moyenne(serie):
@@ -91,7 +92,7 @@ class Requete(BaseHTTPRequestHandler):
 			texte = PAGES[hote, url.path](q)
 			corps = texte.encode('utf-8') if texte is not None else None
 		elif hote == 'www.pelvara.example' and url.path.startswith('/fansub/images/'):
-			corps, type_ = open(IMAGE, 'rb').read(), 'image/png'
+			corps, type_ = IMAGE, 'image/png'
 		elif (hote, url.path) == ('downloads.example', '/ydb/maj_ydb.exe'):
 			corps, type_ = INSTALLEUR, 'application/octet-stream'
 		if corps is None:
