@@ -723,8 +723,11 @@ namespace normetec._1
 			if ((lesresultats.Length) < 12)
 			{
 				MessageBox.Show("Pas de résultats pour la recherche");
+				ResultatRecherche = "";
 				Form2 recherche = new Form2();
 				recherche.ShowDialog();
+				lbresultats.Items.Clear();
+				if (ResultatRecherche != "") parseResultat();
 			}
 		}
 
@@ -769,7 +772,7 @@ namespace normetec._1
 			
 			string pagerecherche = ResultatRecherche;
 			pbarchargement.PerformStep();
-			int indextitre = pagerecherche.IndexOf(titre,0,pagerecherche.Length);
+			int indextitre = pagerecherche.IndexOf("<br>"+titre+"|",0,pagerecherche.Length);
 			pagerecherche = pagerecherche.Remove(0,indextitre);
 			indextitre = pagerecherche.IndexOf("|",0,pagerecherche.Length);
 			pbarchargement.PerformStep();
@@ -810,7 +813,7 @@ namespace normetec._1
 	
 			pagerecherche3 = chercheinfo(pagerecherche3);
 			pagerecherche4 = efface(pagerecherche3);
-			if (pagerecherche4.StartsWith("http://")==false) pagerecherche4 = pagerecherche4.Insert(0,"http://");
+			if (pagerecherche4!="" && pagerecherche4.StartsWith("http://")==false && pagerecherche4.StartsWith("https://")==false) pagerecherche4 = pagerecherche4.Insert(0,"http://");
 			tbsitestudio.Text=HttpUtility.HtmlDecode(pagerecherche4);
 			pbarchargement.PerformStep();
 	
@@ -846,7 +849,7 @@ namespace normetec._1
 			
 			pagerecherche3 = chercheinfo(pagerecherche3);
 			pagerecherche4 = efface(pagerecherche3);
-			if (pagerecherche4.StartsWith("http://")==false) pagerecherche4 = pagerecherche4.Insert(0,"http://");
+			if (pagerecherche4!="" && pagerecherche4.StartsWith("http://")==false && pagerecherche4.StartsWith("https://")==false) pagerecherche4 = pagerecherche4.Insert(0,"http://");
 			tbsite.Text=HttpUtility.HtmlDecode(pagerecherche4);
 			pbarchargement.PerformStep();
 				
@@ -872,7 +875,7 @@ namespace normetec._1
 		private void commentaires()
 		{
 			string serie = lbresultats.Text;
-			string url = "http://www.pelvara.example/fansub/infos2.php?comments="+serie;
+			string url = "http://www.pelvara.example/fansub/infos2.php?comments="+HttpUtility.UrlEncode(serie);
 			string comments = Util.envoiurl(url);
 			comments = comments.Replace("<br>", "\n");
 			comments = comments.Replace("|", "\n\n\n");
@@ -882,7 +885,7 @@ namespace normetec._1
 		private void teamfansub()
 		{
 			string serie = lbresultats.Text;
-			string url = "http://www.pelvara.example/fansub/infos2.php?teamfansub="+serie;
+			string url = "http://www.pelvara.example/fansub/infos2.php?teamfansub="+HttpUtility.UrlEncode(serie);
 			string comments = Util.envoiurl(url);
 			comments = comments.Replace("site: ", "\n");
 			comments = comments.Replace("statut: ", "\nstatut: ");
@@ -984,6 +987,11 @@ namespace normetec._1
 
 		private void client_DownloadStringCompleted(object sender, DownloadStringCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				if (affichage == true) MessageBox.Show("Erreur lors de la verification de la version:\n\n"+e.Error.Message);
+				return;
+			}
 			string lastversion = e.Result;
 			if (thisversion.Equals(lastversion)&&(affichage == true))
 			{
@@ -1018,6 +1026,7 @@ namespace normetec._1
 		{
 			try
 			{
+				if (e.Error != null) throw e.Error;
 				MessageBox.Show("La mise à jour va t etre installée... veuillez cliquer sur ok et attendre que le programme redemarre.");
 				Process.Start("maj_ydb.exe");
 				Application.Exit();

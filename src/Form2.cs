@@ -209,19 +209,19 @@ namespace normetec._1
 			// rbediteur.
 			if(this.rbserie.Checked==true)
 			{
-				urlrecherche="http://www.animeteam.example/fansub/base.php?serie="+System.Web.HttpUtility.HtmlEncode(requette) ;
+				urlrecherche="http://www.animeteam.example/fansub/base.php?serie="+System.Web.HttpUtility.UrlEncode(requette) ;
 			}
 			else if (this.rbteam.Checked==true)
 			{
-				urlrecherche="http://www.animeteam.example/fansub/base.php?seriesteam="+System.Web.HttpUtility.HtmlEncode(requette) ;
+				urlrecherche="http://www.animeteam.example/fansub/base.php?seriesteam="+System.Web.HttpUtility.UrlEncode(requette) ;
 			}
 			else if (this.rbstudio.Checked==true)
 			{
-				urlrecherche="http://www.animeteam.example/fansub/base.php?seriesstudio="+System.Web.HttpUtility.HtmlEncode(requette) ;
+				urlrecherche="http://www.animeteam.example/fansub/base.php?seriesstudio="+System.Web.HttpUtility.UrlEncode(requette) ;
 			}
 			else
 			{
-				urlrecherche="http://www.animeteam.example/fansub/base.php?seriesediteur="+System.Web.HttpUtility.HtmlEncode(requette) ;
+				urlrecherche="http://www.animeteam.example/fansub/base.php?seriesediteur="+System.Web.HttpUtility.UrlEncode(requette) ;
 			}
 		
 			this.progressBar1.PerformStep();

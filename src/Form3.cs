@@ -127,10 +127,15 @@ namespace normetec._1
 		private void button1_Click(object sender, System.EventArgs e)
 		{
 			
-			// Both fields must parse as integers. An empty or non-numeric value throws
-			// FormatException before any request is sent.
+			// The id comes from Form1 and is an integer. An empty or non-numeric rating is
+			// refused before any request is sent.
 			int id = Convert.ToInt32(this.tbid.Text);
-			int note = Convert.ToInt32(this.cbbnote.Text);
+			int note;
+			if (!int.TryParse(this.cbbnote.Text, out note))
+			{
+				MessageBox.Show("Vous devez choisir une note entre 0 et 10!","Erreur",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
+				return;
+			}
 
 			MessageBox.Show("http://www.animeteam.example/fansub/base.php?noter="+note+"&id="+id);
 
@@ -142,6 +147,7 @@ namespace normetec._1
 			StreamReader reader = null;
 			reader = new StreamReader(response.GetResponseStream());
 			MessageBox.Show(reader.ReadToEnd()); 
+			reader.Close();
 			MessageBox.Show("votre note a ete envoy\u00e9e.");
 			this.Close();
 		}

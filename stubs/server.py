@@ -48,7 +48,7 @@ def base(q):
 		return 'Note %s enregistrée pour %s. Nouvelle moyenne: %s /10' % (q['noter'], serie['titre'], moyenne(serie))
 	for cle, (prefixe, textes) in RECHERCHES.items():
 		if cle in q:
-			cherche = html.unescape(q[cle]).lower()
+			cherche = q[cle].lower()
 			return prefixe + '<br>' + ''.join('%s| %d<br>' % (s['titre'], s['id']) for s in SERIES.values() if any(cherche in t.lower() for t in textes(s)))
 
 

@@ -53,6 +53,29 @@ namespace normetec._1.Tests
 		}
 	}
 
+	/// <summary>
+	/// Contexte qui execute les rappels des operations asynchrones (WebClient) tout de suite et garde
+	/// leurs exceptions, que celui de Windows Forms sous Mono tait.
+	/// </summary>
+	public class Rappels : SynchronizationContext
+	{
+		public int Faits;
+		public List<Exception> Erreurs = new List<Exception>();
+
+		public override void Post(SendOrPostCallback rappel, object etat)
+		{
+			try
+			{
+				rappel(etat);
+			}
+			catch (Exception e)
+			{
+				lock (Erreurs) Erreurs.Add(e);
+			}
+			Interlocked.Increment(ref Faits);
+		}
+	}
+
 	public static class Fenetres
 	{
 		/// <summary>

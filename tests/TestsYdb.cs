@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Net;
+using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 using static normetec._1.Tests.Fenetres;
@@ -55,16 +56,20 @@ namespace normetec._1.Tests
 		// Recherche > Rechercher: remplit Form2 (texte, type) et lance la recherche.
 		List<string> Chercher(string texte, string type, params Action<Form>[] ensuite)
 		{
-			Action<Form> remplir = f =>
+			Action<Form>[] reponses = new Action<Form>[ensuite.Length + 1];
+			reponses[0] = Remplir(texte, type);
+			ensuite.CopyTo(reponses, 1);
+			return Repondre(() => Clic(principale, "mrechercher_Click"), reponses);
+		}
+
+		static Action<Form> Remplir(string texte, string type)
+		{
+			return f =>
 			{
 				Champ<TextBox>(f, "tbrecherche").Text = texte;
 				Champ<RadioButton>(f, type).Checked = true;
 				Champ<Button>(f, "brecherche").PerformClick();
 			};
-			Action<Form>[] reponses = new Action<Form>[ensuite.Length + 1];
-			reponses[0] = remplir;
-			ensuite.CopyTo(reponses, 1);
-			return Repondre(() => Clic(principale, "mrechercher_Click"), reponses);
 		}
 
 		void Charger(string titre)
@@ -90,6 +95,28 @@ namespace normetec._1.Tests
 				Attendre(() => DateTime.Now > fin);
 			});
 			Assert.IsEmpty(textes);
+
+			// Sans reseau, la verification de la version echoue sans erreur ni message.
+			WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
+			SynchronizationContext contexte = SynchronizationContext.Current;
+			Rappels rappels = new Rappels();
+			using (Form1 sansReseau = new Form1())
+			{
+				SynchronizationContext.SetSynchronizationContext(rappels);
+				try
+				{
+					Assert.IsEmpty(Repondre(() =>
+					{
+						sansReseau.Show();
+						Attendre(() => rappels.Faits > 0);
+					}));
+				}
+				finally
+				{
+					SynchronizationContext.SetSynchronizationContext(contexte);
+				}
+			}
+			Assert.IsEmpty(rappels.Erreurs);
 		}
 
 		[Test]
@@ -106,6 +133,9 @@ namespace normetec._1.Tests
 			Chercher("kazoku", "rbediteur");
 			CollectionAssert.IsSubsetOf(new[] { "Nara no Tsubasa", "Tetsu no Hana" }, Resultats.Items);
 			CollectionAssert.DoesNotContain(Resultats.Items, "Umi to Sora");
+			Chercher("vidéo", "rbediteur");
+			CollectionAssert.IsSubsetOf(new[] { "Nara no Tsubasa", "Tetsu no Hana" }, Resultats.Items);
+			CollectionAssert.DoesNotContain(Resultats.Items, "Tsubasa");
 		}
 
 		[Test]
@@ -121,10 +151,12 @@ namespace normetec._1.Tests
 			Assert.AreEqual("avant", Form1.ResultatRecherche);
 			recherche.Dispose();
 
-			// Sans resultat: le message, puis une nouvelle recherche est proposee.
+			// Sans resultat: le message, puis une nouvelle recherche est proposee; fermee, elle ne relance rien.
 			var textes = Chercher("zzzz", "rbteam", Fermer, Fermer);
 			Assert.AreEqual(new[] { "Recherche", "Pas de résultats pour la recherche", "Recherche" }, textes);
-			Assert.AreEqual("team<br>", Form1.ResultatRecherche);
+			Assert.AreEqual("", Form1.ResultatRecherche);
+			Chercher("zzzz", "rbteam", Fermer, Remplir("ookami", "rbteam"));
+			CollectionAssert.IsSubsetOf(new[] { "Koinari Days", "Tetsu no Hana" }, Resultats.Items);
 		}
 
 		[Test]
@@ -153,6 +185,10 @@ namespace normetec._1.Tests
 			Assert.AreEqual("http://www.shinar-gakuen.example", Texte("tbsite"));
 			StringAssert.StartsWith("Rappel: telecharger des anime non licencie", Texte("rtfansub"));
 			StringAssert.Contains("team: Kitsune Subs", Texte("rtfansub"));
+
+			// "Tsubasa" est aussi dans le titre precedent de la liste.
+			Charger("Tsubasa");
+			Assert.AreEqual("6", Texte("tbid"));
 		}
 
 		[Test]
@@ -181,14 +217,16 @@ namespace normetec._1.Tests
 			Assert.AreEqual("7.0 /10", Texte("tbnote"));
 			Action<Form> noter = f =>
 			{
+				Champ<Button>(f, "button1").PerformClick();
 				Champ<ComboBox>(f, "cbbnote").SelectedIndex = 10;
 				Champ<Button>(f, "button1").PerformClick();
 			};
-			var textes = Repondre(() => Clic(principale, "bnoter_Click"), Choisir(DialogResult.OK), noter, Fermer, Fermer, Fermer);
+			var textes = Repondre(() => Clic(principale, "bnoter_Click"), Choisir(DialogResult.OK), noter, Fermer, Fermer, Fermer, Fermer);
 			Assert.AreEqual("Vous allez voter pour la serie Koinari Days", textes[0]);
-			Assert.AreEqual("http://www.animeteam.example/fansub/base.php?noter=10&id=3", textes[2]);
-			Assert.AreEqual("Note 10 enregistrée pour Koinari Days. Nouvelle moyenne: 7.8 /10", textes[3]);
-			Assert.AreEqual("votre note a ete envoyée.", textes[4]);
+			Assert.AreEqual("Vous devez choisir une note entre 0 et 10!", textes[2]);
+			Assert.AreEqual("http://www.animeteam.example/fansub/base.php?noter=10&id=3", textes[3]);
+			Assert.AreEqual("Note 10 enregistrée pour Koinari Days. Nouvelle moyenne: 7.8 /10", textes[4]);
+			Assert.AreEqual("votre note a ete envoyée.", textes[5]);
 			Resultats.SelectedIndex = -1;
 			Resultats.SelectedItem = "Koinari Days";
 			Assert.AreEqual("7.8 /10", Texte("tbnote"));
