@@ -1000,9 +1000,8 @@ namespace normetec._1
 			}
 			if (!thisversion.Equals(lastversion))
 			{
-				DialogResult что_случилось = DialogResult.None;
-				что_случилось = MessageBox.Show("Une mise a jour est disponible! derniere version en date:"+lastversion+" \n\nVoullez vous telecharger et installer cette version ?", "Mise a jour existante", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-				if (что_случилось == DialogResult.Yes)
+				DialogResult reponse = MessageBox.Show("Une mise a jour est disponible! derniere version en date:"+lastversion+" \n\nVoullez vous telecharger et installer cette version ?", "Mise a jour existante", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+				if (reponse == DialogResult.Yes)
 				{
 					try
 					{
@@ -1052,9 +1051,8 @@ namespace normetec._1
 		{
 			if (tbid.Text!="")
 			{
-				DialogResult что_случилось = DialogResult.None;
-				что_случилось = MessageBox.Show("Vous allez voter pour la serie "+lbresultats.Text, "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
-				if (что_случилось == DialogResult.OK)
+				DialogResult reponse = MessageBox.Show("Vous allez voter pour la serie "+lbresultats.Text, "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
+				if (reponse == DialogResult.OK)
 				{
 				Form3 fnoter = new Form3(this);
 				fnoter.ShowDialog();
