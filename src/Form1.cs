@@ -54,7 +54,7 @@ namespace normetec._1
 		private System.Windows.Forms.Button bnoter;
 		private System.Windows.Forms.ProgressBar pbarchargement;
 		private System.Windows.Forms.MenuItem mpointinterrogation;
-		private System.Windows.Forms.MenuItem m;
+		private System.Windows.Forms.MenuItem mabout;
 		private System.Windows.Forms.TextBox tbsitestudio;
 		private System.Windows.Forms.MenuItem msitestudio;
 		string LesInfosTxt = "";
@@ -126,7 +126,7 @@ namespace normetec._1
 			this.maide = new System.Windows.Forms.MenuItem();
 			this.mversion = new System.Windows.Forms.MenuItem();
 			this.mpointinterrogation = new System.Windows.Forms.MenuItem();
-			this.m = new System.Windows.Forms.MenuItem();
+			this.mabout = new System.Windows.Forms.MenuItem();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.tbstudio = new System.Windows.Forms.TextBox();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -274,14 +274,14 @@ namespace normetec._1
 			// 
 			this.mpointinterrogation.Index = 3;
 			this.mpointinterrogation.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-																								this.m});
+																								this.mabout});
 			this.mpointinterrogation.Text = "?";
 			// 
-			// m
+			// mabout
 			// 
-			this.m.Index = 0;
-			this.m.Text = "About";
-			this.m.Click += new System.EventHandler(this.mabout_Click);
+			this.mabout.Index = 0;
+			this.mabout.Text = "About";
+			this.mabout.Click += new System.EventHandler(this.mabout_Click);
 			// 
 			// groupBox1
 			// 
