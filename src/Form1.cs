@@ -791,77 +791,76 @@ namespace normetec._1
 			LesInfosTxt=Util.envoiurl(url);
 			pbarchargement.PerformStep();
 
-			string pagerecherche2 = LesInfosTxt;
 			pbarchargement.PerformStep();
 
-			string pagerecherche3 = chercheinfo(pagerecherche2);
-			string pagerecherche4 = efface(pagerecherche3);
-			pagerecherche4 = pagerecherche4.Replace(". ", ".\n");
+			string infos = chercheinfo(LesInfosTxt);
+			string valeur = efface(infos);
+			valeur = valeur.Replace(". ", ".\n");
 			
-			rtresume.Text=HttpUtility.HtmlDecode(pagerecherche4);
+			rtresume.Text=HttpUtility.HtmlDecode(valeur);
 			pbarchargement.PerformStep();
 
-			pagerecherche3 = chercheinfo(pagerecherche3);
-			pagerecherche4 = efface(pagerecherche3);
-			tbcategorie.Text=HttpUtility.HtmlDecode(pagerecherche4);
+			infos = chercheinfo(infos);
+			valeur = efface(infos);
+			tbcategorie.Text=HttpUtility.HtmlDecode(valeur);
 			pbarchargement.PerformStep();
 
-			pagerecherche3 = chercheinfo(pagerecherche3);
-			pagerecherche4 = efface(pagerecherche3);
-			tbstudio.Text=HttpUtility.HtmlDecode(pagerecherche4);
+			infos = chercheinfo(infos);
+			valeur = efface(infos);
+			tbstudio.Text=HttpUtility.HtmlDecode(valeur);
 			pbarchargement.PerformStep();
 	
-			pagerecherche3 = chercheinfo(pagerecherche3);
-			pagerecherche4 = efface(pagerecherche3);
-			if (pagerecherche4!="" && pagerecherche4.StartsWith("http://")==false && pagerecherche4.StartsWith("https://")==false) pagerecherche4 = pagerecherche4.Insert(0,"http://");
-			tbsitestudio.Text=HttpUtility.HtmlDecode(pagerecherche4);
+			infos = chercheinfo(infos);
+			valeur = efface(infos);
+			if (valeur!="" && valeur.StartsWith("http://")==false && valeur.StartsWith("https://")==false) valeur = valeur.Insert(0,"http://");
+			tbsitestudio.Text=HttpUtility.HtmlDecode(valeur);
 			pbarchargement.PerformStep();
 	
-			pagerecherche3 = chercheinfo(pagerecherche3);
-			pagerecherche4 = efface(pagerecherche3);
-			tbrealisateur.Text=HttpUtility.HtmlDecode(pagerecherche4);
+			infos = chercheinfo(infos);
+			valeur = efface(infos);
+			tbrealisateur.Text=HttpUtility.HtmlDecode(valeur);
 			pbarchargement.PerformStep();
 
-			pagerecherche3 = chercheinfo(pagerecherche3);
-			pagerecherche4 = efface(pagerecherche3);
-			tbchar.Text=HttpUtility.HtmlDecode(pagerecherche4);
+			infos = chercheinfo(infos);
+			valeur = efface(infos);
+			tbchar.Text=HttpUtility.HtmlDecode(valeur);
 			pbarchargement.PerformStep();
 
-			pagerecherche3 = chercheinfo(pagerecherche3);
-			pagerecherche4 = efface(pagerecherche3);
-			tbdirecteur.Text=HttpUtility.HtmlDecode(pagerecherche4);
+			infos = chercheinfo(infos);
+			valeur = efface(infos);
+			tbdirecteur.Text=HttpUtility.HtmlDecode(valeur);
 			pbarchargement.PerformStep();
 
-			pagerecherche3 = chercheinfo(pagerecherche3);
-			pagerecherche4 = efface(pagerecherche3);
-			tbcompositeur.Text=HttpUtility.HtmlDecode(pagerecherche4);
+			infos = chercheinfo(infos);
+			valeur = efface(infos);
+			tbcompositeur.Text=HttpUtility.HtmlDecode(valeur);
 			pbarchargement.PerformStep();
 
-			pagerecherche3 = chercheinfo(pagerecherche3);
-			pagerecherche4 = efface(pagerecherche3);
-			tbannee.Text=HttpUtility.HtmlDecode(pagerecherche4);
+			infos = chercheinfo(infos);
+			valeur = efface(infos);
+			tbannee.Text=HttpUtility.HtmlDecode(valeur);
 			pbarchargement.PerformStep();
 
-			pagerecherche3 = chercheinfo(pagerecherche3);
-			pagerecherche4 = efface(pagerecherche3);
-			tbnbep.Text=HttpUtility.HtmlDecode(pagerecherche4);
+			infos = chercheinfo(infos);
+			valeur = efface(infos);
+			tbnbep.Text=HttpUtility.HtmlDecode(valeur);
 			pbarchargement.PerformStep();
 			
-			pagerecherche3 = chercheinfo(pagerecherche3);
-			pagerecherche4 = efface(pagerecherche3);
-			if (pagerecherche4!="" && pagerecherche4.StartsWith("http://")==false && pagerecherche4.StartsWith("https://")==false) pagerecherche4 = pagerecherche4.Insert(0,"http://");
-			tbsite.Text=HttpUtility.HtmlDecode(pagerecherche4);
+			infos = chercheinfo(infos);
+			valeur = efface(infos);
+			if (valeur!="" && valeur.StartsWith("http://")==false && valeur.StartsWith("https://")==false) valeur = valeur.Insert(0,"http://");
+			tbsite.Text=HttpUtility.HtmlDecode(valeur);
 			pbarchargement.PerformStep();
 				
-			pagerecherche3 = chercheinfo(pagerecherche3);
-			pagerecherche4 = efface(pagerecherche3);
-			tbnote.Text=HttpUtility.HtmlDecode(pagerecherche4+" /10");
+			infos = chercheinfo(infos);
+			valeur = efface(infos);
+			tbnote.Text=HttpUtility.HtmlDecode(valeur+" /10");
 			pbarchargement.PerformStep();
 
 			
-			pagerecherche3 = chercheinfo(pagerecherche3);
-			pagerecherche4 = efface(pagerecherche3);
-			string screenshotpath = HttpUtility.HtmlDecode(pagerecherche4);
+			infos = chercheinfo(infos);
+			valeur = efface(infos);
+			string screenshotpath = HttpUtility.HtmlDecode(valeur);
 			if (screenshotpath!=null) pbimage.Image=Util.GetImage(screenshotpath);
 			pbarchargement.PerformStep();
 
