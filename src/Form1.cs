@@ -885,28 +885,28 @@ namespace normetec._1
 		{
 			string serie = lbresultats.Text;
 			string url = "http://www.pelvara.example/fansub/infos2.php?teamfansub="+HttpUtility.UrlEncode(serie);
-			string comments = Util.envoiurl(url);
-			comments = comments.Replace("site: ", "\n");
-			comments = comments.Replace("statut: ", "\nstatut: ");
-			comments = comments.Replace("<br>", "\n\n");
-			int tst3 = comments.IndexOf("team: Editeur");
-			if (tst3!=-1)
+			string teams = Util.envoiurl(url);
+			teams = teams.Replace("site: ", "\n");
+			teams = teams.Replace("statut: ", "\nstatut: ");
+			teams = teams.Replace("<br>", "\n\n");
+			int indexediteur = teams.IndexOf("team: Editeur");
+			if (indexediteur!=-1)
 			{
-				int tst5 = comments.IndexOf("team:", tst3+5);
+				int indexteamsuivante = teams.IndexOf("team:", indexediteur+5);
 				rtfansub.Text = "-------------------------------------------------------------------------\nCette serie a été editée en france!\nSerie editée par: ";
-				string tst2 = comments;
-				if (tst5!=-1) tst2 = tst2.Remove(tst5, tst2.Length-tst5);
-				tst2 = tst2.Remove(0, tst3+15);
-				rtfansub.AppendText(HttpUtility.HtmlDecode(tst2));
+				string editeur = teams;
+				if (indexteamsuivante!=-1) editeur = editeur.Remove(indexteamsuivante, editeur.Length-indexteamsuivante);
+				editeur = editeur.Remove(0, indexediteur+15);
+				rtfansub.AppendText(HttpUtility.HtmlDecode(editeur));
 				rtfansub.AppendText("Si vous aimez cette serie ne la téléchargez plus! achetez la!\n");
 				rtfansub.AppendText("-------------------------------------------------------------------------\n\n\n");
-				rtfansub.AppendText(HttpUtility.HtmlDecode(comments));
+				rtfansub.AppendText(HttpUtility.HtmlDecode(teams));
 			}
 			else
 			{
 				rtfansub.Text = "Rappel: telecharger des anime non licencie est uniquement TOLERE et ne constitue pas un droit!\nSi un anime que vous aimez est licencie achetez le!\n";
 				rtfansub.AppendText("-------------------------------------------------------------------------\n\n\n");
-				rtfansub.AppendText(HttpUtility.HtmlDecode(comments));
+				rtfansub.AppendText(HttpUtility.HtmlDecode(teams));
 			}
 		}
 
