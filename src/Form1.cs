@@ -963,8 +963,8 @@ namespace normetec._1
 
 		private void maide_Click(object sender, System.EventArgs e)
 		{
-			string textaide2 = "Comment utiliser YDB?\nCliquez sur le menu \"recherche\" et cliquez sur \"rechercher une serie dans la pelvara database\"\nSelectionnez l\'option choisie, et entrez au minimum 3 lettres dans la zone de recherche\nCliquez sur \"rechercer\"\n\nCliquez ensuite sur une des series listée pour afficher les informations.\nVous pouvez acceder au site officiel de la serie ou à d\'autres sites dans le menu \"sites\"";
-			MessageBox.Show(textaide2, "Aide", MessageBoxButtons.OK, MessageBoxIcon.Question);			
+			string textaide = "Comment utiliser YDB?\nCliquez sur le menu \"recherche\" et cliquez sur \"rechercher une serie dans la pelvara database\"\nSelectionnez l\'option choisie, et entrez au minimum 3 lettres dans la zone de recherche\nCliquez sur \"rechercer\"\n\nCliquez ensuite sur une des series listée pour afficher les informations.\nVous pouvez acceder au site officiel de la serie ou à d\'autres sites dans le menu \"sites\"";
+			MessageBox.Show(textaide, "Aide", MessageBoxButtons.OK, MessageBoxIcon.Question);			
 		}
 
 		private void mversion_Click(object sender, System.EventArgs e)
@@ -1037,9 +1037,7 @@ namespace normetec._1
 
 		private void client_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
 		{
-			string essai = ""+e.BytesReceived;
-			string essai2 = ""+e.TotalBytesToReceive;
-			int pourcent = Convert.ToInt32(essai)*100 / Convert.ToInt32(essai2);
+			int pourcent = Convert.ToInt32(e.BytesReceived)*100 / Convert.ToInt32(e.TotalBytesToReceive);
 			if (pourcent >= 0 && pourcent <= 100)
 			{
 				pbarchargement.Value=pourcent;
