@@ -144,8 +144,7 @@ namespace normetec._1
 			// open.
 			WebResponse response = request.GetResponse();
 
-			StreamReader reader = null;
-			reader = new StreamReader(response.GetResponseStream());
+			StreamReader reader = new StreamReader(response.GetResponseStream());
 			MessageBox.Show(reader.ReadToEnd()); 
 			reader.Close();
 			MessageBox.Show("votre note a ete envoy\u00e9e.");
